@@ -476,6 +476,15 @@ namespace memoSuke {
         private void ChangeTransparency() {
             ChangeTransparency( false );
         }
+        // 透過色（TransparencyKey）の設定。背景色の赤を反転し、文字色の赤と重なれば一つずらす。
+        private void SetTransparenceColor() {
+            int r = Math.Abs( 255 - meSetting.BackRGB[0] );
+            if ( mainText.ForeColor.R == r ) {
+                r--;
+                if ( r < 0 ) { r = 2; }
+            }
+            base.TransparencyKey = Color.FromArgb( r, meSetting.BackRGB[1], meSetting.BackRGB[2] );
+        }
         private void ChangeTransparency( bool transparencyOnly ) {
             // Changing colours fires change events that reset the Modified flags, so they are
             // saved here and put back at the end.
@@ -607,7 +616,7 @@ namespace memoSuke {
         #region フォーム全般の処理
         // ロード時
         private void Form1_Load( object sender, System.EventArgs e ) {
-            this.mainForm = this;
+            mainForm = this;
             this.Visible = false;
             // 初期化
             TransOrOpacity = "trans";

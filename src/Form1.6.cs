@@ -562,6 +562,12 @@ namespace memoSuke
 			this.Close ();
 		}//void
 		
+		private void activatePanel_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			// つかんだ位置を記憶（MouseMove で Left + pointMouse.X + e.X として使う）
+			pointMouse = new Point (-e.X, -e.Y);
+		}//void
+		
 		private void activatePanel_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			int CurrentX = 0, CurrentY = 0;

@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using memoSuke;
+using Xunit;
+
+namespace memoSuke.Tests
+{
+	/// <summary>
+	/// Starts the editor as a user does (Form1.Main on an STA thread), runs a test's steps on the
+	/// window's thread once the main window is up, answers the modal boxes they open and closes the
+	/// window at the end.
+	/// </summary>
+	public class Editor
+	{
+		const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+		public static string Dir { get { return Path.Combine(Application.StartupPath, "memoSuke_Data"); } }
+		public static string Work { get { return Path.Combine(Path.GetTempPath(), "memoSuke_tests"); } }
+
+		/// <summary>Texts of the message boxes and titles of the dialogs that came up, in order.</summary>
+		public readonly List<string> Shown = new List<string>();
+		public Form1 Main;
+		readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+		readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+		Exception failure;
+
+		/// <summary>Makes a fresh data folder and a fresh work folder.</summary>
+		public static void Reset()
+		{
+			foreach (string d in new[] { Dir, Work })
+				if (Directory.Exists(d))
+					Directory.Delete(d, true);
+			Directory.CreateDirectory(Work);
+		}
+
+		/// <summary>Writes msSetting.xml with these elements of Setting, as the program would have written it.</summary>
+		public static void Settings(string settingXml)
+		{
+			Directory.CreateDirectory(Dir);
+			File.WriteAllText(Path.Combine(Dir, "msSetting.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><memoSuke><Setting>" + settingXml + "</Setting></memoSuke>");
+		}
+
+		public static Editor Run(Action<Editor> steps, params string[] args)
+		{
+			var ed = new Editor();
+			ed.Start(steps, args);
+			return ed;
+		}
+
+		void Start(Action<Editor> steps, string[] args)
+		{
+			var thread = new Thread(() =>
+			{
+				Application.ThreadException += (s, e) => { if (failure == null) failure = e.Exception; };
+				EventHandler idle = null;
+				idle = (s, e) =>
+				{
+					if (Form1.mainForm == null || !Form1.mainForm.Visible)
+						return;
+					Application.Idle -= idle;
+					Main = Form1.mainForm;
+					var timer = new System.Windows.Forms.Timer { Interval = 100 };
+					timer.Tick += (s2, e2) => Tick();
+					timer.Start();
+					try { steps(this); }
+					catch (Exception ex) { if (failure == null) failure = ex; }
+					if (!Main.IsDisposed)
+						Main.Close();
+				};
+				Application.Idle += idle;
+				typeof(Form1).GetMethod("Main", Any).Invoke(null, new object[] { args });
+			});
+			Form1.mainForm = null;
+			thread.SetApartmentState(ApartmentState.STA);
+			thread.Start();
+			if (!thread.Join(TimeSpan.FromSeconds(120)))
+				throw new TimeoutException("the editor did not close");
+			if (failure != null)
+				throw new Exception("failed in the editor: " + failure.Message, failure);
+		}
+
+		void Tick()
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+			{
+				if (f == Main || !f.Visible || f.IsDisposed)
+					continue;
+				if (!seen.ContainsKey(f))
+				{
+					seen[f] = DateTime.Now;
+					string text = f.GetType().GetField("msgbox_text", Any) != null ? (string)f.GetType().GetField("msgbox_text", Any).GetValue(f) : f.Text;
+					Shown.Add(text);
+				}
+				if (answers.Count > 0 && answers.Peek()(f))
+				{
+					answers.Dequeue();
+					return;
+				}
+				// A modal box nobody answers is closed after a while, so a test cannot hang on it.
+				if (f.Modal && (DateTime.Now - seen[f]).TotalSeconds > 3)
+				{
+					Button no = Buttons(f).FirstOrDefault(b => b.Text == "No" || b.Text == "Cancel" || b.Text == "キャンセル") ?? Buttons(f).FirstOrDefault(b => b.Text == "OK");
+					if (no != null)
+						no.PerformClick();
+					else
+						f.Close();
+					return;
+				}
+			}
+		}
+
+		static IEnumerable<Button> Buttons(Control c)
+		{
+			foreach (Control k in c.Controls)
+			{
+				if (k is Button)
+					yield return (Button)k;
+				foreach (Button b in Buttons(k))
+					yield return b;
+			}
+		}
+
+		static IEnumerable<T> All<T>(Control c) where T : Control
+		{
+			foreach (Control k in c.Controls)
+			{
+				if (k is T)
+					yield return (T)k;
+				foreach (T t in All<T>(k))
+					yield return t;
+			}
+		}
+
+		/// <summary>Presses the button with this text (Yes, No, Cancel, OK or a form's own) on the next box of the given kind.</summary>
+		public Editor Press(string button, Type form = null)
+		{
+			answers.Enqueue(f =>
+			{
+				if (form != null && f.GetType() != form)
+					return false;
+				Button b = Buttons(f).FirstOrDefault(x => x.Text == button);
+				if (b == null)
+					return false;
+				b.PerformClick();
+				return true;
+			});
+			return this;
+		}
+
+		/// <summary>Runs an action on the next form of this type (a modeless or modal form of the program).</summary>
+		public Editor On<T>(Action<T> act) where T : Form
+		{
+			answers.Enqueue(f =>
+			{
+				if (!(f is T))
+					return false;
+				act((T)f);
+				return true;
+			});
+			return this;
+		}
+
+		/// <summary>Types a path into the next open or save dialog and presses Open or Save.</summary>
+		public Editor FileName(string path)
+		{
+			answers.Enqueue(f =>
+			{
+				ComboBox name = All<ComboBox>(f).FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown && !(c.GetType().Name == "DirComboBox"));
+				Button ok = Buttons(f).FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+				if (name == null || ok == null)
+					return false;
+				name.Text = path;
+				ok.PerformClick();
+				return true;
+			});
+			return this;
+		}
+
+		public static T Get<T>(object o, string name)
+		{
+			Type t = o is Type ? (Type)o : o.GetType();
+			return (T)t.GetField(name, Any).GetValue(o is Type ? null : o);
+		}
+
+		public static void Set(object o, string name, object value)
+		{
+			o.GetType().GetField(name, Any).SetValue(o, value);
+		}
+
+		public static object Call(object o, string name, params object[] args)
+		{
+			Type t = o is Type ? (Type)o : o.GetType();
+			MethodInfo m = t.GetMethods(Any).First(x => x.Name == name && x.GetParameters().Length == args.Length
+				&& x.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok));
+			try { return m.Invoke(o is Type ? null : o, args); }
+			catch (TargetInvocationException e) { throw e.InnerException; }
+		}
+
+		public T Field<T>(string name) { return Get<T>(Main, name); }
+		public RichTextBox Text { get { return Main.mainText; } }
+		public string Title { get { return Main.Text; } }
+		public string PathPanel { get { return Field<StatusBarPanel>("pathPanel").Text; } }
+		public Form1.Setting Setting { get { return Main.meSetting; } }
+
+		/// <summary>Clicks a menu item of the main window by its field name.</summary>
+		public void Click(string menu)
+		{
+			MenuItem item = Field<MenuItem>(menu);
+			if (item.Parent is MenuItem)
+				((MenuItem)item.Parent).PerformSelect();
+			item.PerformClick();
+		}
+
+		/// <summary>Opens a menu (its Popup handler runs) and says whether the item is enabled.</summary>
+		public bool Enabled(string parent, string item)
+		{
+			Call(Main, parent + "_Popup", Field<Menu>(parent), EventArgs.Empty);
+			return Field<MenuItem>(item).Enabled;
+		}
+
+		/// <summary>Clicks a toolbar button by its Tag, as the toolbar does: a toggle button flips first.</summary>
+		public void Toolbar(string tag)
+		{
+			ToolBar bar = Field<ToolBar>("toolBar");
+			ToolBarButton button = bar.Buttons.Cast<ToolBarButton>().First(b => (string)b.Tag == tag);
+			if (button.Style == ToolBarButtonStyle.ToggleButton)
+				button.Pushed = !button.Pushed;
+			Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(button));
+		}
+
+		/// <summary>Lets the window's thread handle pending work (timers, repaints) for a while.</summary>
+		public static void Pump(int ms)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(ms);
+			while (DateTime.Now < end)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+		}
+
+		public static string WorkFile(string name, string text = null, System.Text.Encoding enc = null)
+		{
+			string p = Path.Combine(Work, name);
+			if (text != null)
+				File.WriteAllBytes(p, (enc ?? System.Text.Encoding.UTF8).GetBytes(text));
+			return p;
+		}
+	}
+}

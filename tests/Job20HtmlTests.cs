@@ -1,0 +1,26 @@
+using System.IO;
+using Xunit;
+
+namespace memoSuke.Tests
+{
+	public class HtmlViewTests
+	{
+		[Fact]
+		public void EditedHtmlFileAskedSavesAndOpensInBrowser()
+		{
+			Editor.Reset();
+			string log = Editor.WorkFile("browser.log");
+			Editor.Settings("<BrowserPath>" + Browser.Make(log) + "</BrowserPath>");
+			string page = Editor.WorkFile("page.html", "<p>a</p>");
+			Editor.Run(ed =>
+			{
+				ed.Text.AppendText("<p>b</p>");
+				ed.Text.Modified = true;
+				ed.Press("上書き保存する(&S)", typeof(Form4));
+				ed.Click("openHtmlMenu");
+			}, page);
+			Assert.Equal(page, Browser.Opened(log));
+			Assert.Equal("<p>a</p><p>b</p>", File.ReadAllText(page, System.Text.Encoding.UTF8));
+		}
+	}
+}
