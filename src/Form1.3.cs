@@ -219,9 +219,7 @@ namespace memoSuke
 								meSetting.CheckLength = int.Parse(reader.Value);
 								break;
 
-							// The tag read here is "AutoBackUp", but xmlSettingWrite writes
-							// "AutoBackup". Element name matching is case-sensitive.
-							case "AutoBackUp":
+							case "AutoBackup":
 								if (reader.Value == "False")
 									meSetting.AutoBackup = false;
 								break;

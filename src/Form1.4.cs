@@ -42,7 +42,7 @@ namespace memoSuke {
             ForBackupEncode = encode;
             StreamReader sr = new StreamReader( path, fileEncode );
             try {
-                this.mainText.Text = sr.ReadToEnd();
+                this.mainText.Text = sr.ReadToEnd().Replace( "\r\n", "\n" );
                 this.pathPanel.Text = path;
                 this.pathPanel.ToolTipText = path;
                 this.Text = Path.GetFileName( path ) + " [" + encode + "] - めもすけ";
@@ -418,7 +418,9 @@ namespace memoSuke {
         private void MakeHtml( string text, string title, string filePath ) {
             bufferText.Text = "<html>\r\n<head><title>" + title + "</title></head>\r\n<body>\r\n" + text + "\r\n</body></html>";
             try {
-                bufferText.SaveFile( filePath, RichTextBoxStreamType.PlainText );
+                using ( StreamWriter sw = new StreamWriter( filePath, false, System.Text.Encoding.Default ) ) {
+                    sw.Write( bufferText.Text );
+                }
                 OpenBrowser( filePath );
             }
             catch ( Exception e ) {

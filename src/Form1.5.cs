@@ -116,7 +116,7 @@ namespace memoSuke
                     break;
                 case "paste":
                     iData = Clipboard.GetDataObject();
-                    if (iData.GetDataPresent(DataFormats.Text))
+                    if (iData != null && iData.GetDataPresent(DataFormats.Text))
                     {
                         mainText.SelectedText = iData.GetData(DataFormats.Text).ToString();
                         if (mainText.Font.Bold)
@@ -374,7 +374,7 @@ namespace memoSuke
         {
             IDataObject iData;
             iData = Clipboard.GetDataObject();
-            if (iData.GetDataPresent(DataFormats.Text))
+            if (iData != null && iData.GetDataPresent(DataFormats.Text))
             {
                 pasteMenu.Enabled = true;
             }
@@ -491,7 +491,7 @@ namespace memoSuke
         private void pasteMenu_Click(object sender, System.EventArgs e)
         {
             IDataObject iData = Clipboard.GetDataObject();
-            if (iData.GetDataPresent(DataFormats.Text))
+            if (iData != null && iData.GetDataPresent(DataFormats.Text))
             {
                 mainText.SelectedText = iData.GetData(DataFormats.Text).ToString();
                 if (mainText.Font.Bold)
@@ -820,7 +820,7 @@ namespace memoSuke
         {
             IDataObject iData;
             iData = Clipboard.GetDataObject();
-            if (iData.GetDataPresent(DataFormats.Text))
+            if (iData != null && iData.GetDataPresent(DataFormats.Text))
             {
                 pastePopup.Enabled = true;
             }

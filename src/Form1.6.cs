@@ -80,6 +80,7 @@ namespace memoSuke
 		{
 			try
 			{
+				printDocument.PrintController = new StandardPrintController ();
 				DialogResult result = printDialog.ShowDialog ();
 				if (result == DialogResult.OK)
 					printDocument.Print ();
@@ -209,6 +210,7 @@ namespace memoSuke
 			printPreviewDialog.PrintPreviewControl.StartPage = 0;
 			printPreviewDialog.StartPosition = FormStartPosition.Manual;
 			printPreviewDialog.SetBounds (0, 0, 500, 500);
+			printDocument.PrintController = new StandardPrintController ();
 			printPreviewDialog.ShowDialog ();
 		}//void
 		

@@ -454,7 +454,7 @@ namespace memoSuke
 		private void exeButton_Click(object sender, System.EventArgs e)
 		{
 			if(TemplateMode=="open"){//テンプレートを使用して新規作成
-				Form1.mainForm.mainText.Text = viewText.Text;
+				Form1.mainForm.mainText.Text = viewText.Text.Replace("\r\n", "\n");
 				this.Close();
 				return;
 			}
@@ -485,9 +485,11 @@ namespace memoSuke
 			}else{
 				message="変更を保存しました。\r\n\r\nテンプレート名 ： " + title;
 			}
-			// SaveFile throws on an I/O error before the fields are cleared, so the typed name and
+			// The write throws on an I/O error before the fields are cleared, so the typed name and
 			// text are kept.
-			viewText.SaveFile(saveFilePath, RichTextBoxStreamType.PlainText);
+			using(StreamWriter sw = new StreamWriter(saveFilePath, false, System.Text.Encoding.Default)){
+				sw.Write(viewText.Text);
+			}
 			viewText.Text="";
 			nameText.Text="";
 
@@ -546,7 +548,7 @@ namespace memoSuke
 		{
 		//	貼り付けメニューセット
 			IDataObject dataObject = Clipboard.GetDataObject();
-			if(dataObject.GetDataPresent(DataFormats.Text)){
+			if(dataObject != null && dataObject.GetDataPresent(DataFormats.Text)){
 				pastePop.Enabled = true;
 			}else{
 				pastePop.Enabled = false;
@@ -577,7 +579,7 @@ namespace memoSuke
 		private void pastePop_Click(object sender, System.EventArgs e)
 		{
 			IDataObject dataObject = Clipboard.GetDataObject();
-			if(dataObject.GetDataPresent(DataFormats.Text)){
+			if(dataObject != null && dataObject.GetDataPresent(DataFormats.Text)){
 				// Replaces the selection, or inserts at the caret when nothing is selected, with
 				// the clipboard text.
 				viewText.SelectedText = dataObject.GetData(DataFormats.Text).ToString();

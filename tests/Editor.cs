@@ -25,7 +25,7 @@ namespace memoSuke.Tests
 		/// <summary>Texts of the message boxes and titles of the dialogs that came up, in order.</summary>
 		public readonly List<string> Shown = new List<string>();
 		public Form1 Main;
-		readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+		readonly Queue<Func<Form, Action>> answers = new Queue<Func<Form, Action>>();
 		readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
 		Exception failure;
 
@@ -86,31 +86,31 @@ namespace memoSuke.Tests
 
 		void Tick()
 		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+			// Only the newest open form is answered: a box opened from a dialog sits above it.
+			Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != Main && x.Visible && !x.IsDisposed);
+			if (f == null)
+				return;
+			if (!seen.ContainsKey(f))
 			{
-				if (f == Main || !f.Visible || f.IsDisposed)
-					continue;
-				if (!seen.ContainsKey(f))
-				{
-					seen[f] = DateTime.Now;
-					string text = f.GetType().GetField("msgbox_text", Any) != null ? (string)f.GetType().GetField("msgbox_text", Any).GetValue(f) : f.Text;
-					Shown.Add(text);
-				}
-				if (answers.Count > 0 && answers.Peek()(f))
-				{
-					answers.Dequeue();
-					return;
-				}
+				seen[f] = DateTime.Now;
+				FieldInfo text = f.GetType().GetField("msgbox_text", Any);
+				Shown.Add(text != null ? (string)text.GetValue(f) : f.Text);
+			}
+			Action answer = answers.Count > 0 ? answers.Peek()(f) : null;
+			if (answer != null)
+			{
+				// Run after this tick, so a box that the answer opens gets its own ticks.
+				answers.Dequeue();
+				f.BeginInvoke(answer);
+			}
+			else if (f.Modal && (DateTime.Now - seen[f]).TotalSeconds > 3)
+			{
 				// A modal box nobody answers is closed after a while, so a test cannot hang on it.
-				if (f.Modal && (DateTime.Now - seen[f]).TotalSeconds > 3)
-				{
-					Button no = Buttons(f).FirstOrDefault(b => b.Text == "No" || b.Text == "Cancel" || b.Text == "キャンセル") ?? Buttons(f).FirstOrDefault(b => b.Text == "OK");
-					if (no != null)
-						no.PerformClick();
-					else
-						f.Close();
-					return;
-				}
+				Button no = Buttons(f).FirstOrDefault(b => b.Text == "No" || b.Text == "Cancel" || b.Text == "キャンセル") ?? Buttons(f).FirstOrDefault(b => b.Text == "OK");
+				if (no != null)
+					no.PerformClick();
+				else
+					f.Close();
 			}
 		}
 
@@ -141,13 +141,10 @@ namespace memoSuke.Tests
 		{
 			answers.Enqueue(f =>
 			{
-				if (form != null && f.GetType() != form)
-					return false;
 				Button b = Buttons(f).FirstOrDefault(x => x.Text == button);
-				if (b == null)
-					return false;
-				b.PerformClick();
-				return true;
+				if (b == null || (form != null && f.GetType() != form))
+					return null;
+				return b.PerformClick;
 			});
 			return this;
 		}
@@ -158,9 +155,8 @@ namespace memoSuke.Tests
 			answers.Enqueue(f =>
 			{
 				if (!(f is T))
-					return false;
-				act((T)f);
-				return true;
+					return null;
+				return () => act((T)f);
 			});
 			return this;
 		}
@@ -173,10 +169,8 @@ namespace memoSuke.Tests
 				ComboBox name = All<ComboBox>(f).FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown && !(c.GetType().Name == "DirComboBox"));
 				Button ok = Buttons(f).FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
 				if (name == null || ok == null)
-					return false;
-				name.Text = path;
-				ok.PerformClick();
-				return true;
+					return null;
+				return () => { name.Text = path; ok.PerformClick(); };
 			});
 			return this;
 		}
