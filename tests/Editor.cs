@@ -64,21 +64,33 @@ namespace memoSuke.Tests
 						return;
 					Application.Idle -= idle;
 					Main = Form1.mainForm;
-					var timer = new System.Windows.Forms.Timer { Interval = 100 };
-					timer.Tick += (s2, e2) => Tick();
-					timer.Start();
-					try { steps(this); }
-					catch (Exception ex) { if (failure == null) failure = ex; }
-					if (!Main.IsDisposed)
-						Main.Close();
+					// Posted rather than run here: under Mono a second modal box opened from inside
+					// the Idle event returns at once.
+					Main.BeginInvoke((Action)(() =>
+					{
+						try { steps(this); }
+						catch (Exception ex) { if (failure == null) failure = ex; }
+						if (!Main.IsDisposed)
+							Main.Close();
+						// Closing kept by a save prompt (a test's own Cancel) is closed without saving.
+						if (!Main.IsDisposed)
+						{
+							Main.mainText.Modified = false;
+							Main.Close();
+						}
+					}));
 				};
 				Application.Idle += idle;
+				// Started before the window, so boxes that come up while it loads are answered too.
+				var timer = new System.Windows.Forms.Timer { Interval = 100 };
+				timer.Tick += (s2, e2) => Tick();
+				timer.Start();
 				typeof(Form1).GetMethod("Main", Any).Invoke(null, new object[] { args });
 			});
 			Form1.mainForm = null;
 			thread.SetApartmentState(ApartmentState.STA);
 			thread.Start();
-			if (!thread.Join(TimeSpan.FromSeconds(120)))
+			if (!thread.Join(TimeSpan.FromSeconds(60)))
 				throw new TimeoutException("the editor did not close");
 			if (failure != null)
 				throw new Exception("failed in the editor: " + failure.Message, failure);
@@ -87,7 +99,7 @@ namespace memoSuke.Tests
 		void Tick()
 		{
 			// Only the newest open form is answered: a box opened from a dialog sits above it.
-			Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != Main && x.Visible && !x.IsDisposed);
+			Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != Form1.mainForm && x.Visible && !x.IsDisposed);
 			if (f == null)
 				return;
 			if (!seen.ContainsKey(f))
