@@ -115,7 +115,7 @@ namespace memoSuke.Tests
 				answers.Dequeue();
 				f.BeginInvoke(answer);
 			}
-			else if (f.Modal && (DateTime.Now - seen[f]).TotalSeconds > 3)
+			else if (f.Modal && (DateTime.Now - seen[f]).TotalSeconds > 1)
 			{
 				// A modal box nobody answers is closed after a while, so a test cannot hang on it.
 				Button no = Buttons(f).FirstOrDefault(b => b.Text == "No" || b.Text == "Cancel" || b.Text == "キャンセル") ?? Buttons(f).FirstOrDefault(b => b.Text == "OK");
@@ -212,6 +212,13 @@ namespace memoSuke.Tests
 		public string Title { get { return Main.Text; } }
 		public string PathPanel { get { return Field<StatusBarPanel>("pathPanel").Text; } }
 		public Form1.Setting Setting { get { return Main.meSetting; } }
+
+		/// <summary>Types text at the caret: the text box counts it as an edit.</summary>
+		public void Type(string s)
+		{
+			Text.Modified = true;
+			Text.SelectedText = s;
+		}
 
 		/// <summary>Clicks a menu item of the main window by its field name.</summary>
 		public void Click(string menu)

@@ -1,0 +1,76 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace memoSuke.Tests
+{
+	/// <summary>Jobs 14 and 15: find and replace through Form6.</summary>
+	public class FindTests
+	{
+		internal static Form6 Open(Editor ed, string menu, string text)
+		{
+			ed.Text.Text = text;
+			ed.Text.Select(0, 0);
+			ed.Click(menu);
+			Editor.Pump(200);
+			return Editor.Get<Form6>(ed.Main, "findForm");
+		}
+
+		internal static string Find(Form6 f, string what)
+		{
+			Editor.Get<ComboBox>(f, "searchCombo").Text = what;
+			Editor.Get<Button>(f, "findButton").PerformClick();
+			RichTextBox t = Form1.mainForm.mainText;
+			return t.SelectionStart + "," + t.SelectionLength;
+		}
+
+		[Fact]
+		public void FindForwardIgnoringCaseThenCaseSensitiveThenBackward()
+		{
+			Editor.Reset();
+			string hits = "";
+			var run = Editor.Run(ed =>
+			{
+				Form6 f = Open(ed, "findMenu", "abc ABC abc");
+				hits += Find(f, "abc") + " " + Find(f, "abc");
+				Editor.Get<CheckBox>(f, "kubetuCheck").Checked = true;
+				hits += " " + Find(f, "abc");
+				ed.Press("OK");
+				hits += " " + Find(f, "abc");
+				Editor.Get<CheckBox>(f, "bottomToUpCheck").Checked = true;
+				hits += " " + Find(f, "abc");
+				ed.Press("OK");
+				hits += " " + Find(f, "abc");
+				f.Close();
+			});
+			Assert.Equal("0,3 4,3 8,3 8,3 8,3 0,3", hits);
+			Assert.Equal(2, run.Shown.Count(s => s == "検索が終了しました。"));
+		}
+
+		[Fact]
+		public void ReplaceOneThenAllCountsAndKeepsHistory()
+		{
+			Editor.Reset();
+			string text = null, history = null;
+			bool replaceMode = false;
+			var run = Editor.Run(ed =>
+			{
+				Form6 f = Open(ed, "replaceMenu", "猫と猫と猫と犬");
+				replaceMode = Editor.Get<Button>(f, "allReplaceButton").Enabled;
+				Editor.Get<ComboBox>(f, "changeCombo").Text = "ねこ";
+				Find(f, "猫");
+				Editor.Get<Button>(f, "changeButton").PerformClick();
+				ed.Press("OK");
+				Editor.Get<ComboBox>(f, "changeCombo").Text = "ネコ";
+				Editor.Get<Button>(f, "allReplaceButton").PerformClick();
+				text = ed.Text.Text;
+				history = string.Join(",", ed.Main.SearchWords.ToArray());
+				f.Close();
+			});
+			Assert.True(replaceMode);
+			Assert.Equal("ねことネコとネコと犬", text);
+			Assert.Contains("検索が終了しました。\r\n\r\n2 個の文字列を置換しました。", run.Shown);
+			Assert.Equal("ネコ,猫,ねこ", history);
+		}
+	}
+}
