@@ -35,5 +35,23 @@ namespace memoSuke.Tests
 			Assert.Equal("abcabc", pasted);
 			Assert.Equal("abc", undone);
 		}
+
+		[Fact]
+		public void SelectionConvertsWidthAndCase()
+		{
+			Editor.Reset();
+			string result = "";
+			Editor.Run(ed =>
+			{
+				ed.Text.Text = "abc xyz";
+				foreach (string menu in new[] { "capitalMenu", "wideMenu", "narrowMenu", "smallMenu" })
+				{
+					ed.Text.Select(0, 3);
+					ed.Click(menu);
+					result += ed.Text.Text + "|";
+				}
+			});
+			Assert.Equal("ABC xyz|ＡＢＣ xyz|ABC xyz|abc xyz|", result);
+		}
 	}
 }

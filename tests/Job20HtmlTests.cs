@@ -22,5 +22,18 @@ namespace memoSuke.Tests
 			Assert.Equal(page, Browser.Opened(log));
 			Assert.Equal("<p>a</p><p>b</p>", File.ReadAllText(page, System.Text.Encoding.UTF8));
 		}
+
+		[Fact]
+		public void TextWithBrLineEndsIsViewedFromATemporaryPage()
+		{
+			Editor.Reset();
+			string log = Editor.WorkFile("browser.log");
+			Editor.Settings("<BrowserPath>" + Browser.Make(log) + "</BrowserPath>");
+			string file = Editor.WorkFile("plain.txt", "一行目\r\n二行目", System.Text.Encoding.GetEncoding("Shift_JIS"));
+			Editor.Run(ed => ed.Click("openHtmlBrMenu"), file);
+			string page = Browser.Opened(log);
+			Assert.EndsWith("temp.html", page);
+			Assert.Equal("<html>\r\n<head><title>temp</title></head>\r\n<body>\r\n一行目<BR>\r\n二行目\r\n</body></html>", File.ReadAllText(page, System.Text.Encoding.Default));
+		}
 	}
 }
