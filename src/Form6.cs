@@ -601,7 +601,7 @@ namespace memoSuke
 					Form1.mainForm.mainText.SelectionLength = cursorPos;
 				} else {
 					//上から下
-					cursorPos = Form1.mainForm.mainText.Text.Length - cursorPos - 1;
+					cursorPos = Form1.mainForm.mainText.Text.Length - cursorPos;
 					if(cursorPos >= 0){
 						Form1.mainForm.mainText.SelectionLength = cursorPos;
 					}

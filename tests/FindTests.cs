@@ -72,5 +72,78 @@ namespace memoSuke.Tests
 			Assert.Contains("検索が終了しました。\r\n\r\n2 個の文字列を置換しました。", run.Shown);
 			Assert.Equal("ネコ,猫,ねこ", history);
 		}
+
+		[Fact]
+		public void FindStaysInTheSelectionOrStartsAtTheCursor()
+		{
+			Editor.Reset();
+			string area = "", cursor = "";
+			var run = Editor.Run(ed =>
+			{
+				ed.Text.Text = "ab ab ab ab";
+				ed.Text.Select(3, 5);
+				ed.Click("findMenu");
+				Editor.Pump(200);
+				Form6 f = Editor.Get<Form6>(ed.Main, "findForm");
+				area += Find(f, "ab") + " " + Find(f, "ab");
+				ed.Press("OK");
+				area += " " + Find(f, "ab");
+				Editor.Get<RadioButton>(f, "targetCursorRadio").Checked = true;
+				ed.Text.Select(7, 0);
+				cursor = Find(f, "ab");
+				ed.Press("OK");
+				f.Close();
+			});
+			Assert.Equal("3,2 6,2 3,5", area);
+			Assert.Equal("9,2", cursor);
+			Assert.Contains("検索が終了しました。", run.Shown);
+		}
+
+		[Fact]
+		public void ReplaceAllInSelectionAndFromCursorCountsOnlyThere()
+		{
+			Editor.Reset();
+			string area = null, cursor = null;
+			var run = Editor.Run(ed =>
+			{
+				Form6 f = Open(ed, "replaceMenu", "aXaXa");
+				Editor.Get<ComboBox>(f, "searchCombo").Text = "a";
+				Editor.Get<ComboBox>(f, "changeCombo").Text = "b";
+				Editor.Get<RadioButton>(f, "targetCursorRadio").Checked = true;
+				ed.Text.Select(1, 0);
+				ed.Press("OK");
+				Editor.Get<Button>(f, "allReplaceButton").PerformClick();
+				cursor = ed.Text.Text;
+				Editor.Get<RadioButton>(f, "targetAreaRadio").Checked = true;
+				Editor.Get<ComboBox>(f, "searchCombo").Text = "X";
+				Editor.Get<ComboBox>(f, "changeCombo").Text = "YY";
+				ed.Text.Select(0, 2);
+				ed.Press("OK");
+				Editor.Get<Button>(f, "allReplaceButton").PerformClick();
+				area = ed.Text.Text;
+				f.Close();
+			});
+			Assert.Equal("aXbXb", cursor);
+			Assert.Equal("aYYbXb", area);
+			Assert.Equal(new[] { "検索が終了しました。\r\n\r\n2 個の文字列を置換しました。", "検索が終了しました。\r\n\r\n1 個の文字列を置換しました。" },
+				run.Shown.Where(m => m.Contains("置換しました")).ToArray());
+		}
+
+		[Fact]
+		public void NothingToFindIsRefused()
+		{
+			Editor.Reset();
+			var run = Editor.Run(ed =>
+			{
+				Form6 f = Open(ed, "replaceMenu", "abc");
+				foreach (string button in new[] { "findButton", "changeButton", "allReplaceButton" })
+				{
+					ed.Press("OK");
+					Editor.Get<Button>(f, button).PerformClick();
+				}
+				f.Close();
+			});
+			Assert.Equal(3, run.Shown.Count(m => m == "検索する文字列が未入力です。"));
+		}
 	}
 }
