@@ -35,5 +35,28 @@ namespace memoSuke.Tests
 			Assert.EndsWith("temp.html", page);
 			Assert.Equal("<html>\r\n<head><title>temp</title></head>\r\n<body>\r\n一行目<BR>\r\n二行目\r\n</body></html>", File.ReadAllText(page, System.Text.Encoding.Default));
 		}
+
+		[Fact]
+		public void EditedHtmlFileTemporaryCopyOrNothing()
+		{
+			Editor.Reset();
+			string log = Editor.WorkFile("browser.log");
+			Editor.Settings("<BrowserPath>" + Browser.Make(log) + "</BrowserPath>");
+			string page = Editor.WorkFile("page.htm", "<p>a</p>");
+			string cancelled = null;
+			Editor.Run(ed =>
+			{
+				ed.Type("<p>b</p>");
+				ed.Press("キャンセル", typeof(Form4));
+				ed.Click("openHtmlMenu");
+				System.Threading.Thread.Sleep(500);
+				cancelled = File.Exists(log) ? "opened" : "nothing";
+				ed.Press("Dataフォルダ内に保存する(&D)", typeof(Form4));
+				ed.Click("openHtmlMenu");
+			}, page);
+			Assert.Equal("nothing", cancelled);
+			Assert.EndsWith("temp.html", Browser.Opened(log));
+			Assert.Equal("<p>a</p>", File.ReadAllText(page));
+		}
 	}
 }
