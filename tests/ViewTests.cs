@@ -130,6 +130,7 @@ namespace memoSuke.Tests
 		{
 			Editor.Reset();
 			bool hidden = true, icon = false, shown = false, closed = false;
+			double released = 0;
 			Editor.Run(ed =>
 			{
 				ed.Toolbar("tasktray");
@@ -137,6 +138,11 @@ namespace memoSuke.Tests
 				icon = ed.Field<NotifyIcon>("notifyIcon").Visible;
 				Editor.Call(ed.Main, "notifyIcon_DoubleClick", ed.Field<NotifyIcon>("notifyIcon"), System.EventArgs.Empty);
 				shown = ed.Main.Visible && !ed.Field<NotifyIcon>("notifyIcon").Visible;
+				ed.Click("per30Menu");
+				MenuItem release = ed.Field<MenuItem>("releaseOpacityNotifyMenu");
+				if (release.Enabled)
+					release.PerformClick();
+				released = ed.Main.Opacity;
 				ed.Click("tasktrayMenu");
 				ed.Field<MenuItem>("endNotifyMenu").PerformClick();
 				closed = ed.Main.IsDisposed;
@@ -144,6 +150,7 @@ namespace memoSuke.Tests
 			Assert.False(hidden);
 			Assert.True(icon);
 			Assert.True(shown);
+			Assert.Equal(1.0, released, 3);
 			Assert.True(closed);
 			Assert.True(File.Exists(Path.Combine(Editor.Dir, "msSetting.xml")));
 		}
