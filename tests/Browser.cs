@@ -6,11 +6,15 @@ namespace memoSuke.Tests
 	/// <summary>The browser that the settings name: a script that writes down the file it was given.</summary>
 	static class Browser
 	{
-		public static string Make(string log)
+		/// <summary>Starts from fresh folders with this script as the settings' browser; returns the file it writes to.</summary>
+		public static string Use()
 		{
+			Editor.Reset();
+			string log = Editor.WorkFile("browser.log");
 			string script = Editor.WorkFile("browser.sh", "#!/bin/sh\nprintf '%s' \"$1\" > '" + log + "'\n");
 			System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
-			return script;
+			Editor.Settings("<BrowserPath>" + script + "</BrowserPath>");
+			return log;
 		}
 
 		public static string Opened(string log)

@@ -9,9 +9,7 @@ namespace memoSuke.Tests
 		[Fact]
 		public void LinesBecomeALinkPageOpenedInTheBrowser()
 		{
-			Editor.Reset();
-			string log = Editor.WorkFile("browser.log");
-			Editor.Settings("<BrowserPath>" + Browser.Make(log) + "</BrowserPath>");
+			string log = Browser.Use();
 			string file = Editor.WorkFile("links.txt", "example.jp/日本\r\n//a.example/\r\nttp://b.example/\r\n", Encoding.GetEncoding("Shift_JIS"));
 			Editor.Run(ed => ed.Click("linkMenu"), file);
 			string page = Browser.Opened(log);

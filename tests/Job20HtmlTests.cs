@@ -8,9 +8,7 @@ namespace memoSuke.Tests
 		[Fact]
 		public void EditedHtmlFileAskedSavesAndOpensInBrowser()
 		{
-			Editor.Reset();
-			string log = Editor.WorkFile("browser.log");
-			Editor.Settings("<BrowserPath>" + Browser.Make(log) + "</BrowserPath>");
+			string log = Browser.Use();
 			string page = Editor.WorkFile("page.html", "<p>a</p>");
 			Editor.Run(ed =>
 			{
@@ -26,9 +24,7 @@ namespace memoSuke.Tests
 		[Fact]
 		public void TextWithBrLineEndsIsViewedFromATemporaryPage()
 		{
-			Editor.Reset();
-			string log = Editor.WorkFile("browser.log");
-			Editor.Settings("<BrowserPath>" + Browser.Make(log) + "</BrowserPath>");
+			string log = Browser.Use();
 			string file = Editor.WorkFile("plain.txt", "一行目\r\n二行目", System.Text.Encoding.GetEncoding("Shift_JIS"));
 			Editor.Run(ed => ed.Click("openHtmlBrMenu"), file);
 			string page = Browser.Opened(log);
@@ -39,9 +35,7 @@ namespace memoSuke.Tests
 		[Fact]
 		public void EditedHtmlFileTemporaryCopyOrNothing()
 		{
-			Editor.Reset();
-			string log = Editor.WorkFile("browser.log");
-			Editor.Settings("<BrowserPath>" + Browser.Make(log) + "</BrowserPath>");
+			string log = Browser.Use();
 			string page = Editor.WorkFile("page.htm", "<p>a</p>");
 			string cancelled = null;
 			Editor.Run(ed =>
