@@ -28,6 +28,7 @@ namespace memoSuke.Tests
 		readonly Queue<Func<Form, Action>> answers = new Queue<Func<Form, Action>>();
 		readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
 		Exception failure;
+		Form answering;
 
 		/// <summary>Makes a fresh data folder and a fresh work folder.</summary>
 		public static void Reset()
@@ -100,6 +101,9 @@ namespace memoSuke.Tests
 		{
 			// Only the newest open form is answered: a box opened from a dialog sits above it.
 			Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x != Form1.mainForm && x.Visible && !x.IsDisposed);
+			// A dialog shown again (the program keeps some) counts as a new box.
+			foreach (Form hidden in seen.Keys.Where(x => !x.Visible).ToList())
+				seen.Remove(hidden);
 			if (f == null)
 				return;
 			if (!seen.ContainsKey(f))
@@ -113,9 +117,14 @@ namespace memoSuke.Tests
 			{
 				// Run after this tick, so a box that the answer opens gets its own ticks.
 				answers.Dequeue();
-				f.BeginInvoke(answer);
+				f.BeginInvoke((Action)(() =>
+				{
+					answering = f;
+					try { answer(); }
+					finally { answering = null; }
+				}));
 			}
-			else if (f.Modal && (DateTime.Now - seen[f]).TotalSeconds > 1)
+			else if (f.Modal && f != answering && (DateTime.Now - seen[f]).TotalSeconds > 1)
 			{
 				// A modal box nobody answers is closed after a while, so a test cannot hang on it.
 				Button no = Buttons(f).FirstOrDefault(b => b.Text == "No" || b.Text == "Cancel" || b.Text == "キャンセル") ?? Buttons(f).FirstOrDefault(b => b.Text == "OK");
