@@ -393,7 +393,6 @@ namespace memoSuke
 			// 
 			// okButton
 			// 
-			this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.okButton.Location = new System.Drawing.Point(256, 408);
 			this.okButton.Name = "okButton";
 			this.okButton.Size = new System.Drawing.Size(96, 32);
@@ -403,7 +402,6 @@ namespace memoSuke
 			// 
 			// cancelButton
 			// 
-			this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.cancelButton.Location = new System.Drawing.Point(360, 408);
 			this.cancelButton.Name = "cancelButton";
 			this.cancelButton.Size = new System.Drawing.Size(96, 32);
@@ -2628,6 +2626,7 @@ namespace memoSuke
 				// The colour is stored as "R,G,B". Form2_Load splits it back into three ints.
 				extensions = omakePicture.BackColor.R + "," + omakePicture.BackColor.G + "," + omakePicture.BackColor.B;
 				Form1.mainForm.meSetting.OmakeColor = extensions;
+				this.DialogResult = DialogResult.OK;
 			}
 		}
 
@@ -3130,6 +3129,7 @@ namespace memoSuke
 		private void cancelButton_Click(object sender, System.EventArgs e)
 		{
 			CloseFlag = true;
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		/// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -68,26 +69,36 @@ namespace memoSuke.Tests
 		public void OkRefusesABadFontSize()
 		{
 			Editor.Reset();
-			bool stayed = false;
+			bool stayed = false, returned = false, cancelledAtOnce = true;
 			float size = 0;
+			// Each refused OK is looked at from a later step, once the dialog's own loop has run.
+			Action<Form2> refuse = f =>
+			{
+				Get<TextBox>(f, "fontSizeText").Text = "大きい";
+				Get<Button>(f, "okButton").PerformClick();
+			};
 			var run = Editor.Run(ed =>
 			{
-				ed.On<Form2>(f =>
+				ed.On(refuse).Press("OK").On<Form2>(f =>
 				{
-					Get<TextBox>(f, "fontSizeText").Text = "大きい";
-					ed.Press("OK");
-					Get<Button>(f, "okButton").PerformClick();
-					Editor.Pump(300);
-					stayed = f.Visible;
+					stayed = !returned && f.Visible && Editor.Get<TabControl>(f, "tabControl").SelectedIndex == 0;
 					Get<TextBox>(f, "fontSizeText").Text = "12";
 					Get<Button>(f, "okButton").PerformClick();
 				});
 				ed.Click("memosukeSetMenu");
+				returned = true;
 				size = ed.Text.Font.Size;
+				ed.On(refuse).Press("OK").On<Form2>(f => Get<Button>(f, "cancelButton").PerformClick()).On<Form2>(f =>
+				{
+					cancelledAtOnce = false;
+					Get<Button>(f, "cancelButton").PerformClick();
+				});
+				ed.Click("memosukeSetMenu");
 			});
 			Assert.True(stayed);
 			Assert.Contains("文字・背景色の設定が正しくありません。", run.Shown);
 			Assert.Equal(12, size);
+			Assert.True(cancelledAtOnce);
 		}
 	}
 }
