@@ -306,7 +306,7 @@ namespace memoSuke
 																					this.makeNewMenu,
 																					this.namedNewMenu,
 																					this.templateMenu});
-			this.newMenu.Shortcut = System.Windows.Forms.Shortcut.CtrlN;
+			this.newMenu.Shortcut = System.Windows.Forms.Shortcut.None;
 			this.newMenu.Text = "新規作成(&N)";
 			// 
 			// makeNewMenu
@@ -808,7 +808,7 @@ namespace memoSuke
 																						this.brMenu,
 																						this.menuItem20,
 																						this.linkMenu});
-			this.changeMenu.Shortcut = System.Windows.Forms.Shortcut.CtrlV;
+			this.changeMenu.Shortcut = System.Windows.Forms.Shortcut.None;
 			this.changeMenu.Text = "変換(&V)";
 			// 
 			// narrowMenu

@@ -864,10 +864,9 @@ namespace memoSuke
 
 			byte[] mbuf = new byte[1];	// ファイルから読み取った1バイト
 
-			// Stops two bytes short of the end, so the last two bytes are never examined. A file
-			// of two bytes or fewer skips the loop and falls through to "Shift_JIS" with all
-			// counters at zero.
-			for(int pos = 0;pos < buf.Length - 2;pos++)
+			// Every byte is examined, the last ones included. An empty file skips the loop and
+			// falls through to "Shift_JIS" with all counters at zero.
+			for(int pos = 0;pos < buf.Length;pos++)
 			{
 				//1バイト取り出す
 				mbuf[0] = buf[pos];

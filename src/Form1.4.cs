@@ -13,8 +13,9 @@ namespace memoSuke {
             // エンコードが指定されていなければ、ファイルから自動検出。
             if ( encode == "" ) {
                 // An empty encoding name means detect it from the file; any name that is not
-                // recognized falls back to Shift_JIS.
-                encode = DetectCode( path );
+                // recognized falls back to Shift_JIS. A file that cannot be read stays undetected,
+                // and the reader below then fails with the warning.
+                try { encode = DetectCode( path ); } catch { }
             }
             System.Text.Encoding fileEncode;
             switch ( encode ) {
@@ -35,14 +36,15 @@ namespace memoSuke {
                 fileEncode = System.Text.Encoding.GetEncoding( "Shift_JIS" );
                 break;
             }
-            TextEncoding = fileEncode;
-            TextEncode = encode;
-            // The encoding is also kept for the backup name prefix, so that prefix follows the
-            // file as loaded.
-            ForBackupEncode = encode;
-            StreamReader sr = new StreamReader( path, fileEncode );
+            StreamReader sr = null;
             try {
+                sr = new StreamReader( path, fileEncode );
                 this.mainText.Text = sr.ReadToEnd().Replace( "\r\n", "\n" );
+                TextEncoding = fileEncode;
+                TextEncode = encode;
+                // The encoding is also kept for the backup name prefix, so that prefix follows the
+                // file as loaded.
+                ForBackupEncode = encode;
                 this.pathPanel.Text = path;
                 this.pathPanel.ToolTipText = path;
                 this.Text = Path.GetFileName( path ) + " [" + encode + "] - めもすけ";
@@ -61,7 +63,7 @@ namespace memoSuke {
                 MessageBox.Show( "ファイルを開けませんでした。", MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning );
             }
             finally {
-                sr.Close();
+                if ( sr != null ) { sr.Close(); }
             }
             if ( meSetting.IMECheck ) {
                 SetIMEMode();
@@ -313,12 +315,13 @@ namespace memoSuke {
                     saveFileDialog.FileName = tempName;
                     DialogInitialDirectory = Path.GetDirectoryName( tempName );
                 }
-                System.IO.StreamWriter fs = new System.IO.StreamWriter( saveFileDialog.FileName, false, TextEncoding );
+                System.IO.StreamWriter fs = null;
                 // Bare CR and bare LF are both turned into CRLF, so "a\nb\rc" is written as
                 // "a\r\nb\r\nc"; existing CRLF pairs are left alone by the lookahead and
                 // lookbehind, so they are never doubled.
                 string tempText = Regex.Replace( mainText.Text, "(\r(?!\n))|((?<!\r)\n)", "\r\n" );
                 try {
+                    fs = new System.IO.StreamWriter( saveFileDialog.FileName, false, TextEncoding );
 					fs.Write( tempText );
                     this.mainText.Modified = false;
                     this.bufferText.Modified = false;
@@ -334,7 +337,7 @@ namespace memoSuke {
                     return false;
                 }
                 finally {
-                    fs.Close();
+                    if ( fs != null ) { fs.Close(); }
                 }
             }
             return false;
@@ -346,11 +349,12 @@ namespace memoSuke {
                 return SaveAsText();
             }
             if ( backupMenu.Checked ) { CopyFile(); }
-            System.IO.StreamWriter fs = new System.IO.StreamWriter( path, false, TextEncoding );
+            System.IO.StreamWriter fs = null;
             // The same line-ending normalization as in SaveAsText, so overwriting and saving under
             // a new name write identical bytes for the same text.
             string tempText = Regex.Replace( mainText.Text, "(\r(?!\n))|((?<!\r)\n)", "\r\n" );
 			try {
+                fs = new System.IO.StreamWriter( path, false, TextEncoding );
                 fs.Write( tempText );
                 this.mainText.Modified = false;
                 this.bufferText.Modified = false;
@@ -364,7 +368,7 @@ namespace memoSuke {
                 return SaveAsText();
             }
             finally {
-                fs.Close();
+                if ( fs != null ) { fs.Close(); }
             }
         }
         #endregion

@@ -541,18 +541,19 @@ namespace memoSuke
             string TempText;
             // The text is backed up before the <BR> edit, using the same CRLF normalisation as the
             // automatic backup.
-            StreamWriter sWriter = new StreamWriter(GetBackupName(), false, TextEncoding);
+            StreamWriter sWriter = null;
             TempText = Regex.Replace(bufferText.Text, @"(\r(?!\n))|((?<!\r)\n)", "\r\n");
 
             try
             {
+                sWriter = new StreamWriter(GetBackupName(), false, TextEncoding);
                 sWriter.Write(TempText);
                 bufferText.Modified = false;
             }
             catch { }
             finally
             {
-                sWriter.Close();
+                if (sWriter != null) sWriter.Close();
             }
             try
             {
@@ -658,13 +659,14 @@ namespace memoSuke
                     // the next tick.
                     autoBackupTimer.Enabled = false;
 
-                    StreamWriter sWriter = new StreamWriter(GetBackupName(), false, TextEncoding);
+                    StreamWriter sWriter = null;
                     // Lone CR or lone LF is normalised to CRLF, so "a\nb\rc" is written as
                     // "a\r\nb\r\nc".
                     string TempText = Regex.Replace(bufferText.Text, @"(\r(?!\n))|((?<!\r)\n)", "\r\n");
 
                     try
                     {
+                        sWriter = new StreamWriter(GetBackupName(), false, TextEncoding);
                         sWriter.Write(TempText);
                         // This is cleared only after a successful write, so a failed write is
                         // retried at the next full interval.
@@ -673,7 +675,7 @@ namespace memoSuke
                     catch { }
                     finally
                     {
-                        sWriter.Close();
+                        if (sWriter != null) sWriter.Close();
                     }
                     BackupIntervalCount = meSetting.BackupInterval;
                     autoBackupTimer.Enabled = true;
@@ -794,7 +796,7 @@ namespace memoSuke
                     {
                         LineBuff[i] = "http:/" + LineBuff[i];
                     }
-                    else if (!LineBuff[i].StartsWith("http://"))
+                    else if (!LineBuff[i].StartsWith("http://") && !LineBuff[i].StartsWith("https://"))
                     {
                         LineBuff[i] = "http://" + LineBuff[i];
                     }

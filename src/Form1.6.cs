@@ -49,9 +49,10 @@ namespace memoSuke
 				
 				// The file is created empty straight away, so the new note exists on disk under
 				// the chosen name before any text is typed.
-				StreamWriter sw = new StreamWriter (saveFileDialog.FileName, false, TextEncoding);
+				StreamWriter sw = null;
 				try
 				{
+					sw = new StreamWriter (saveFileDialog.FileName, false, TextEncoding);
 					sw.Write ("");
 					// Both text boxes are marked unmodified, so the freshly created empty file is
 					// not counted as an unsaved change.
@@ -68,7 +69,8 @@ namespace memoSuke
 				}
 				finally
 				{
-					sw.Close ();
+					if (sw != null)
+						sw.Close ();
 				}
 			}
 			// The dialog title is restored to the normal save wording whether or not the user
@@ -481,27 +483,30 @@ namespace memoSuke
 		private void HoldFile ()
 		{
 			// The automatic backup timer is paused while the manual backup file is written and
-			// restarted afterwards, even if the write failed.
+			// set back to the user's setting afterwards, even if the write failed.
 			autoBackupTimer.Enabled = false;
 			
 			/* 残すファイルのファイルを作成 */
-			StreamWriter sw = new StreamWriter (GetBackupName ("マニュアル"), false, TextEncoding);
+			StreamWriter sw = null;
 			// Turns every lone CR or lone LF into CRLF while leaving existing CRLF pairs alone,
 			// for example "a\nb\rc\r\nd" becomes "a\r\nb\r\nc\r\nd".
 			string Str = System.Text.RegularExpressions.Regex.Replace (bufferText.Text, "(\r(?!\n))|((?<!\r)\n)", "\r\n");
 			
 			try
 			{
+				sw = new StreamWriter (GetBackupName ("マニュアル"), false, TextEncoding);
 				sw.Write (Str);
 			}
-			catch
+			catch (Exception exception)
 			{
+				MessageBox.Show( "バックアップできませんでした。" + "\r\n\r\n" + exception.Message , MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			finally
 			{
-				sw.Close ();
+				if (sw != null)
+					sw.Close ();
 			}
-			autoBackupTimer.Enabled = true;
+			autoBackupTimer.Enabled = meSetting.AutoBackup;
 		}//void
 		
 		private void holdMenu_Click(object sender, System.EventArgs e)

@@ -397,6 +397,7 @@ namespace memoSuke
 			}
 			System.IO.StreamReader	sr = new System.IO.StreamReader(FilePath,fileEnc);
 			backupText.Text = sr.ReadToEnd();
+			sr.Close();
 			// fileInfo[0] and fileInfo[1] must each have at least six characters, e.g. "240315"
 			// and "093000" show as 24/03/15 09:30:00.
 			datePanel.Text = "バックアップ日時 ： "+fileInfo[0].Substring(0,2)+"/"+fileInfo[0].Substring(2,2)+"/"+fileInfo[0].Substring(4,2)
@@ -405,7 +406,6 @@ namespace memoSuke
 			// The hidden buffer is cleared on each new file so it never holds an earlier copy's
 			// text.
 			bufferText.Text = "";
-			sr.Close();
 		}
 
 		private void appliOpenButton_Click(object sender, System.EventArgs e)

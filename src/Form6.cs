@@ -390,8 +390,10 @@ namespace memoSuke
 					pos = Strings.InStr(pos, wkStr,target, CompareMethod.Text);
 				}
 
-			} else {
+			} else if(pos > 0){
 				//上へ検索
+				// A start of 0 (empty text, or an empty area at the top) has nothing above it and
+				// stays 0, not found.
 				if(this.kubetuCheck.Checked){
 					//区別する
 					pos = Strings.InStrRev(wkStr, target, pos, CompareMethod.Binary);
@@ -430,11 +432,11 @@ namespace memoSuke
 			//範囲指定されているなら範囲内を検索する
 			if(this.targetAreaRadio.Checked && findPos != 0){
 				if(!this.bottomToUpCheck.Checked){
-					if(this.AreaEnd < findPos){
+					if(this.AreaEnd < findPos + this.searchCombo.Text.Length - 1){
 						findPos = 0;
 					}
 				} else {
-					if(this.AreaStart > findPos){
+					if(this.AreaStart >= findPos){
 						findPos = 0;
 					}
 				}
@@ -505,16 +507,18 @@ namespace memoSuke
 				//大文字小文字考慮
 				if(Form1.mainForm.mainText.SelectedText == this.searchCombo.Text){
 					// Replaces only when the current selection already equals the search term,
-					// which is normally the hit selected by the previous click. AreaLength then
-					// grows or shrinks by the length difference so the area stays aligned.
+					// which is normally the hit selected by the previous click. AreaLength and
+					// AreaEnd then grow or shrink by the length difference so the area stays aligned.
 					Form1.mainForm.mainText.SelectedText = this.changeCombo.Text;
 					this.AreaLength += (this.changeCombo.Text.Length - this.searchCombo.Text.Length);
+					this.AreaEnd += (this.changeCombo.Text.Length - this.searchCombo.Text.Length);
 				}
 			} else {
 				//考慮しない
 				if(Form1.mainForm.mainText.SelectedText.ToLower() == this.searchCombo.Text.ToLower()){
 					Form1.mainForm.mainText.SelectedText = this.changeCombo.Text;
 					this.AreaLength += (this.changeCombo.Text.Length - this.searchCombo.Text.Length);
+					this.AreaEnd += (this.changeCombo.Text.Length - this.searchCombo.Text.Length);
 				}
 			}
 

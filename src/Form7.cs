@@ -385,10 +385,9 @@ namespace memoSuke
 			string dirPath = Form1.mainForm.DataFolderPath + @"template";
 			templateList.Items.Clear();
 			string fileName;
-			// Lists every file, whatever its extension, but selecting, saving and deleting always
-			// build the path with ".txt", so a template stored under another extension shows up in
-			// the list and fails to load.
-			foreach(string fileFullPath in Directory.GetFiles(dirPath, "*.*")){
+			// Lists the ".txt" files only, since selecting, saving and deleting always build the
+			// path with ".txt".
+			foreach(string fileFullPath in Directory.GetFiles(dirPath, "*.txt")){
 				fileName = Path.GetFileNameWithoutExtension(fileFullPath);
 				templateList.Items.Add(fileName);
 				}
@@ -485,10 +484,16 @@ namespace memoSuke
 			}else{
 				message="変更を保存しました。\r\n\r\nテンプレート名 ： " + title;
 			}
-			// The write throws on an I/O error before the fields are cleared, so the typed name and
-			// text are kept.
-			using(StreamWriter sw = new StreamWriter(saveFilePath, false, System.Text.Encoding.Default)){
-				sw.Write(viewText.Text);
+			// An I/O error, or a name that cannot be a file name, is shown before the fields are
+			// cleared, so the typed name and text are kept.
+			try{
+				using(StreamWriter sw = new StreamWriter(saveFilePath, false, System.Text.Encoding.Default)){
+					sw.Write(viewText.Text);
+				}
+			}catch(Exception ce){
+				MessageBox.Show("テンプレートを保存できませんでした。\r\n\r\n" + ce.Message,
+								MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
 			}
 			viewText.Text="";
 			nameText.Text="";

@@ -54,6 +54,26 @@ namespace memoSuke.Tests
 			Assert.Equal("手で残す", preview);
 			Assert.Equal("手で残す", opened);
 			Assert.StartsWith("新規作成 [", title);
+			bool timerOn = false, timerOff = true;
+			Editor.Run(ed =>
+			{
+				// With the backup folder gone, a failed backup leaves the timer as the setting has it.
+				Timer timer = ed.Field<Timer>("autoBackupTimer");
+				Directory.Delete(Path.Combine(Editor.Dir, "backup"), true);
+				ed.Press("OK");
+				ed.Click("holdMenu");
+				ed.Type("失敗");
+				ed.Main.BackupIntervalCount = 1;
+				Editor.Call(ed.Main, "autoBackupTimer_Tick", timer, EventArgs.Empty);
+				timerOn = timer.Enabled;
+				ed.Click("autoBackupMenu");
+				ed.Press("OK");
+				ed.Click("holdMenu");
+				timerOff = timer.Enabled;
+				Directory.CreateDirectory(Path.Combine(Editor.Dir, "backup"));
+			});
+			Assert.True(timerOn);
+			Assert.False(timerOff);
 		}
 	}
 }

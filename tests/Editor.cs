@@ -238,6 +238,13 @@ namespace memoSuke.Tests
 			item.PerformClick();
 		}
 
+		/// <summary>Presses a shortcut key in the text, which hands it on to the window's menu as the message loop does.</summary>
+		public void Key(Keys keys)
+		{
+			object[] args = { Message.Create(Text.Handle, 0x0100, (IntPtr)(int)(keys & Keys.KeyCode), IntPtr.Zero), keys };
+			typeof(Control).GetMethod("ProcessCmdKey", Any).Invoke(Text, args);
+		}
+
 		/// <summary>Opens a menu (its Popup handler runs) and says whether the item is enabled.</summary>
 		public bool Enabled(string parent, string item)
 		{

@@ -11,6 +11,8 @@ namespace memoSuke.Tests
 	{
 		static readonly Encoding Sjis = Encoding.GetEncoding("Shift_JIS");
 		static readonly Encoding Euc = Encoding.GetEncoding("EUC-JP");
+		// A name longer than a file system takes: no file of it can be made.
+		static readonly string TooLong = Path.Combine(Editor.Work, new string('x', 300) + ".txt");
 
 		[Fact]
 		public void CommandLineOpensFirstRegisteredFileAndRefusesOthers()
@@ -23,6 +25,9 @@ namespace memoSuke.Tests
 			Assert.Equal("日本語のメモ", text);
 			Assert.Equal("メモ.txt [Shift_JIS] - めもすけ", title);
 			Assert.Equal(bad + "\r\n\r\nは、拡張子が未登録のため開きませんでした。", run.Shown.Single());
+			run = Editor.Run(ed => text = ed.Text.Text, Path.Combine(Editor.Work, "無い.txt"));
+			Assert.Equal("ファイルを開けませんでした。", run.Shown.Single());
+			Assert.Equal("", text);
 		}
 
 		[Fact]
@@ -44,7 +49,7 @@ namespace memoSuke.Tests
 				ed.Text.Text = "unsaved";
 				ed.Text.Modified = true;
 				ed.Press("No");
-				ed.Click("makeNewMenu");
+				ed.Key(Keys.Control | Keys.N);
 				discarded = ed.Text.Text;
 				title = ed.Title;
 			}, file);
@@ -60,8 +65,11 @@ namespace memoSuke.Tests
 			Editor.Reset();
 			string file = Editor.WorkFile("named.txt");
 			string title = null, panel = null;
-			Editor.Run(ed =>
+			var run = Editor.Run(ed =>
 			{
+				ed.FileName(TooLong);
+				ed.Press("OK");
+				ed.Click("namedNewMenu");
 				ed.FileName(file);
 				ed.Click("namedNewMenu");
 				title = ed.Title;
@@ -70,6 +78,7 @@ namespace memoSuke.Tests
 			Assert.Equal(0, new FileInfo(file).Length);
 			Assert.Equal("named.txt [Shift_JIS] - めもすけ", title);
 			Assert.Equal(file, panel);
+			Assert.Contains(run.Shown, s => s.StartsWith("作成できませんでした。"));
 		}
 
 		[Fact]
@@ -141,6 +150,30 @@ namespace memoSuke.Tests
 			string[] backups = Directory.GetFiles(Path.Combine(Editor.Dir, "backup")).Select(Path.GetFileName).ToArray();
 			Assert.Contains(backups, b => b.EndsWith("_S_bk_memo.txt"));
 			Assert.Contains(backups, b => b.EndsWith("_T_bk_memo8.txt"));
+		}
+
+		[Fact]
+		public void SavingWhereNoFileCanBeWrittenWarns()
+		{
+			Editor.Reset();
+			string file = Editor.WorkFile("a.txt", "old");
+			string other = Editor.WorkFile("b.txt");
+			var run = Editor.Run(ed =>
+			{
+				ed.Text.Text = "新しい";
+				// A folder has taken the file's place, so overwriting fails and Save As is offered.
+				File.Delete(file);
+				Directory.CreateDirectory(file);
+				ed.Press("OK");
+				ed.FileName(other);
+				ed.Click("saveMenu");
+				ed.FileName(TooLong);
+				ed.Press("OK");
+				ed.Click("saveAsMenu");
+			}, file);
+			Assert.Contains(run.Shown, s => s.StartsWith("上書き保存できませんでした。"));
+			Assert.Equal("新しい", File.ReadAllText(other, Sjis));
+			Assert.Contains(run.Shown, s => s.StartsWith("保存できませんでした。"));
 		}
 
 		[Fact]

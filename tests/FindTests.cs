@@ -41,10 +41,13 @@ namespace memoSuke.Tests
 				hits += " " + Find(f, "abc");
 				ed.Press("OK");
 				hits += " " + Find(f, "abc");
+				ed.Text.Text = "";
+				ed.Press("OK");
+				hits += " " + Find(f, "abc");
 				f.Close();
 			});
-			Assert.Equal("0,3 4,3 8,3 8,3 8,3 0,3", hits);
-			Assert.Equal(2, run.Shown.Count(s => s == "検索が終了しました。"));
+			Assert.Equal("0,3 4,3 8,3 8,3 8,3 0,3 0,0", hits);
+			Assert.Equal(3, run.Shown.Count(s => s == "検索が終了しました。"));
 		}
 
 		[Fact]
@@ -71,6 +74,29 @@ namespace memoSuke.Tests
 			Assert.Equal("ねことネコとネコと犬", text);
 			Assert.Contains("検索が終了しました。\r\n\r\n2 個の文字列を置換しました。", run.Shown);
 			Assert.Equal("ネコ,猫,ねこ", history);
+		}
+
+		[Fact]
+		public void ReplaceOneByOneInASelectionFollowsItsNewLength()
+		{
+			Editor.Reset();
+			string text = null;
+			Editor.Run(ed =>
+			{
+				Form6 f = Open(ed, "replaceMenu", "ab ab ab");
+				Editor.Get<RadioButton>(f, "targetAreaRadio").Checked = true;
+				ed.Text.Select(0, 5);
+				Editor.Get<ComboBox>(f, "searchCombo").Text = "ab";
+				Editor.Get<ComboBox>(f, "changeCombo").Text = "abcd";
+				Button change = Editor.Get<Button>(f, "changeButton");
+				change.PerformClick();
+				change.PerformClick();
+				ed.Press("OK");
+				change.PerformClick();
+				text = ed.Text.Text;
+				f.Close();
+			});
+			Assert.Equal("abcd abcd ab", text);
 		}
 
 		[Fact]

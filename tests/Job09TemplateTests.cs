@@ -17,12 +17,16 @@ namespace memoSuke.Tests
 		public void SaveTextAsTemplateThenMakeNewFromIt()
 		{
 			Editor.Reset();
-			string made = null, html = null;
+			string made = null, html = null, kept = null;
 			var run = Editor.Run(ed =>
 			{
 				ed.Text.Text = "拝啓\nよろしく";
 				ed.On<Form7>(f =>
 				{
+					Editor.Get<TextBox>(f, "nameText").Text = "挨/拶";
+					ed.Press("OK");
+					Editor.Get<Button>(f, "exeButton").PerformClick();
+					kept = Editor.Get<RichTextBox>(f, "viewText").Text;
 					Editor.Get<TextBox>(f, "nameText").Text = "挨拶";
 					ed.Press("OK");
 					Editor.Get<Button>(f, "exeButton").PerformClick();
@@ -48,6 +52,8 @@ namespace memoSuke.Tests
 			string file = Path.Combine(Editor.Dir, "template", "挨拶.txt");
 			Assert.Equal("拝啓\nよろしく", File.ReadAllText(file, Encoding.Default));
 			Assert.Contains("テンプレート ［ 挨拶 ］ を登録しました。", run.Shown);
+			Assert.Contains(run.Shown, s => s.StartsWith("テンプレートを保存できませんでした。"));
+			Assert.Equal("拝啓\nよろしく", kept.Replace("\r", ""));
 			Assert.Equal("拝啓\nよろしく", made);
 			Assert.StartsWith("<html>\n<head>\n", html);
 		}

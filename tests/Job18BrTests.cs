@@ -32,7 +32,10 @@ namespace memoSuke.Tests
 			{
 				ed.Text.Text = "one\ntwo\nthree";
 				ed.Text.Select(5, 1);
+				// No backup can be made without the backup folder; the edit goes on.
+				Directory.Delete(Path.Combine(Editor.Dir, "backup"), true);
 				ed.Click("brMenu");
+				Directory.CreateDirectory(Path.Combine(Editor.Dir, "backup"));
 				text = ed.Text.Text;
 			});
 			Assert.Equal("one\ntwo<BR>\nthree", text.Replace("\r", ""));
