@@ -553,7 +553,10 @@ namespace memoSuke
             catch { }
             finally
             {
-                if (sWriter != null) sWriter.Close();
+                if (sWriter != null)
+                {
+                    sWriter.Close();
+                }
             }
             try
             {
@@ -675,7 +678,10 @@ namespace memoSuke
                     catch { }
                     finally
                     {
-                        if (sWriter != null) sWriter.Close();
+                        if (sWriter != null)
+                        {
+                            sWriter.Close();
+                        }
                     }
                     BackupIntervalCount = meSetting.BackupInterval;
                     autoBackupTimer.Enabled = true;
