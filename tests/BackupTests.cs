@@ -7,7 +7,7 @@ using Xunit;
 
 namespace memoSuke.Tests
 {
-	/// <summary>Job 27: backups made now and on the timer, and the backup browser (Form5).</summary>
+	/// <summary>Backups made now and on the timer, and the backup browser (Form5).</summary>
 	public class BackupTests
 	{
 		static string[] Backups()

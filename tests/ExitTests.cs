@@ -7,7 +7,7 @@ using Xunit;
 
 namespace memoSuke.Tests
 {
-	/// <summary>Jobs 11 and 12: another instance, and exit.</summary>
+	/// <summary>Another instance, and exit.</summary>
 	public class ExitTests
 	{
 		static bool Started(string exe)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace memoSuke.Tests
 {
-	/// <summary>Jobs 14 and 15: find and replace through Form6.</summary>
+	/// <summary>Find and replace through Form6.</summary>
 	public class FindTests
 	{
 		internal static Form6 Open(Editor ed, string menu, string text)

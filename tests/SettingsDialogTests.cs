@@ -6,7 +6,7 @@ using Xunit;
 
 namespace memoSuke.Tests
 {
-	/// <summary>Job 28: the settings dialog (Form2).</summary>
+	/// <summary>The settings dialog (Form2).</summary>
 	public class SettingsDialogTests
 	{
 		/// <summary>Gets a control of the dialog, with its tab brought to the front as a user would.</summary>

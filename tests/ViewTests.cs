@@ -5,7 +5,7 @@ using Xunit;
 
 namespace memoSuke.Tests
 {
-	/// <summary>Jobs 21 to 26, 30 and 31: the window's view options.</summary>
+	/// <summary>The window's view options.</summary>
 	public class ViewTests
 	{
 		[Fact]

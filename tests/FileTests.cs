@@ -6,8 +6,8 @@ using Xunit;
 
 namespace memoSuke.Tests
 {
-	/// <summary>Jobs 2 to 8: open, new, save and the recent lists.</summary>
-	public class FileJobTests
+	/// <summary>Open, new, save and the recent lists.</summary>
+	public class FileTests
 	{
 		static readonly Encoding Sjis = Encoding.GetEncoding("Shift_JIS");
 		static readonly Encoding Euc = Encoding.GetEncoding("EUC-JP");
