@@ -840,14 +840,14 @@ namespace memoSuke
 		{
 			// フラグ
 			bool flagUTF8err = false;
-			bool flagJISerr  = false;
+			bool flagShiftJISerr = false;
 			bool flagEUCerr  = false;
 
 			//調査用バッファ
 			Stack wchUTF8   = new Stack();
 			Stack esc       = new Stack();
-			Stack wchShift1 = new Stack();
-			Stack wchShift2 = new Stack();
+			Stack wchShift  = new Stack();
+			Stack wchEUC    = new Stack();
 
 			//各カウンタ
 			int cntUTF8   = 0;
@@ -933,36 +933,34 @@ namespace memoSuke
 
 				//ShiftJIS判定
 				//第1バイト
-				if (wchShift1.Count == 0) {
+				if (wchShift.Count == 0) {
 					if (mbuf[0] >= 0x81 && mbuf[0] <= 0x9f || mbuf[0] >= 0xe0 && mbuf[0] <= 0xfc) {
-						wchShift1.Push(mbuf[0]);
+						wchShift.Push(mbuf[0]);
 					}
 				//第2バイト
-				} else if (wchShift1.Count == 1) {
+				} else if (wchShift.Count == 1) {
 					if ((mbuf[0] >= 0x40 && mbuf[0] <= 0x7e) || (mbuf[0] >= 0x80 && mbuf[0] <= 0xfc)) {
-						byte c1 = (byte)wchShift1.Pop();
+						wchShift.Pop();
 						cntShift++;
 					} else {
-						// This flag clears the Shift_JIS count below, even though its name says
-						// JIS.
-						flagJISerr = true;
+						flagShiftJISerr = true;
 					}
 				}
 
 				// EUC判定
 				// 第2バイト
 				if (mbuf[0] == 0x8e) {
-					wchShift2.Push(mbuf[0]);
+					wchEUC.Push(mbuf[0]);
 				}
 				// 第1バイト
 				if (mbuf[0] >= 0xa1 && mbuf[0] <= 0xfe) {
-					if (wchShift2.Count != 0) {
-						byte e = (byte)wchShift2.Pop();
+					if (wchEUC.Count != 0) {
+						byte e = (byte)wchEUC.Pop();
 						if (e != 0x8e) {
 							cntEUC++;
 						}
 					} else {
-						wchShift2.Push(mbuf[0]);
+						wchEUC.Push(mbuf[0]);
 					}
 				}
 
@@ -997,7 +995,7 @@ namespace memoSuke
 
 			// カウントが０の判定しないようにする処理
 			if (flagUTF8err) { cntUTF8  = 0; }
-			if (flagJISerr ) { cntShift = 0; }
+			if (flagShiftJISerr) { cntShift = 0; }
 			if (flagEUCerr ) { cntEUC   = 0; }
 
 			// Only a strict majority wins. Ties, including all counts being zero as with pure
