@@ -311,7 +311,7 @@ namespace memoSuke
 		private void GetFileNames()
 		{
 			//　バックアップディレクトリを取得する
-			string testPath = Form1.mainForm.DataFolderPath + "\\backup";
+			string backupPath = Form1.mainForm.DataFolderPath + "\\backup";
 
 			//　ファイルリストをクリアする
 			bufferList.Items.Clear();
@@ -321,7 +321,7 @@ namespace memoSuke
 
 			//　指定されたディレクトリ内のファイルを検索し、リストに登録していく
 			string	dispStr;
-			foreach(string fPath in System.IO.Directory.GetFiles(testPath,"*.*")){
+			foreach(string fPath in System.IO.Directory.GetFiles(backupPath,"*.*")){
 				//　ファイル名ブロック：上から順に、
 				dispStr = System.IO.Path.GetFileName(fPath);
 				bufferList.Items.Add(dispStr);
@@ -348,15 +348,15 @@ namespace memoSuke
 
 			System.Text.Encoding	fileEnc;
 			String					enc;
-			String					testDir = Form1.mainForm.DataFolderPath;
+			String					backupDir = Form1.mainForm.DataFolderPath;
 			
 			// The separator is added only when missing, so a folder path with or without a
 			// trailing backslash gives one "backup\" segment.
-			if(testDir.EndsWith("\\")){
-				testDir += "backup\\";
+			if(backupDir.EndsWith("\\")){
+				backupDir += "backup\\";
 			}
 			else{
-				testDir += "\\backup\\";
+				backupDir += "\\backup\\";
 			}
 
 			//　バックアップファイル名・日時・エンコーディングを取得する：開始
@@ -368,7 +368,7 @@ namespace memoSuke
 
 			//　パスを記録しておく
 			pathPanel.Text = fileName;
-			FilePath = testDir+fileName;
+			FilePath = backupDir+fileName;
 			//　バックアップファイル名・日時・エンコーディングを取得する：終了
 
 			switch(encStr){
@@ -436,7 +436,6 @@ namespace memoSuke
 			// The path is handed to the main form, which does the opening; this form does not
 			// close itself.
 			Form1.mainForm.BackupPath = FilePath;
-			return;
 		}
 
 		private void contextMenu_Popup(object sender, System.EventArgs e)
