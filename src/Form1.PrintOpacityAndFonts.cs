@@ -218,9 +218,7 @@ namespace memoSuke
 		
 		private void insertDateMenu_Click(object sender, System.EventArgs e)
 		{
-			DateTime NowDateTime = DateTime.Now;
-			string NowDate = NowDateTime.ToString ("yyyy/MM/dd HH:mm:ss");
-			mainText.SelectedText = NowDate;
+			mainText.SelectedText = DateTime.Now.ToString ("yyyy/MM/dd HH:mm:ss");
 		}//void
 		
 		private void versionMenu_Click(object sender, System.EventArgs e)
@@ -386,9 +384,7 @@ namespace memoSuke
 				opacityTbButton.Pushed = true;
 			// percent is the amount of see-through, so opacity is its complement: 30 gives 0.7 and
 			// 50 gives 0.5.
-			double d = ((100.0d - percent) / 100.0d);
-			
-			this.Opacity = d;
+			this.Opacity = (100.0d - percent) / 100.0d;
 			
 			releaseOpacityMenu.Enabled = true;
 			releaseOpacityPop.Enabled  = true;

@@ -112,7 +112,7 @@ namespace memoSuke {
                 }
             } else {
                 DateTime toDay = DateTime.Now;
-                toDay = toDay.AddDays( - ((double) meSetting.SavingDays) );
+                toDay = toDay.AddDays( - meSetting.SavingDays );
                 string[] files = System.IO.Directory.GetFiles( backupFolderPath, "*.*" );
                 foreach ( string fileName in files ) {
                     if ( System.IO.File.GetCreationTime( fileName ) <= toDay ) {
@@ -783,7 +783,7 @@ namespace memoSuke {
             bufferText.Text = mainText.Text;
             // EM_SETLANGOPTIONS is sent again after every change so the control's language options
             // stay as set here.
-            SendMessage( mainText.Handle, (uint)EM_SETLANGOPTIONS, 0, 0 );
+            SendMessage( mainText.Handle, EM_SETLANGOPTIONS, 0, 0 );
             SetCaret();
             bufferText.Modified = mainText.Modified;
             textLengthPanel.Text = mainText.Text.Length + " 文字";

@@ -249,7 +249,7 @@ namespace memoSuke
 								break;
 
 							case "OmakeUse":
-								meSetting.OmakeUse = reader.Value == "True" ? true : false;
+								meSetting.OmakeUse = reader.Value == "True";
 								break;
 
 							case "OmakeFile":

@@ -2236,7 +2236,7 @@ namespace memoSuke
 			transSetting = Form1.mainForm.meSetting.TransFontSetting.Split(',');
 			opacitySetting = Form1.mainForm.meSetting.OpacityFontSetting.Split(',');
 
-			transBoldCheck.Checked = ( transSetting[0] == "bold" ) ? true : false;
+			transBoldCheck.Checked = transSetting[0] == "bold";
 			transSizeCombo.Text = transSetting[1];
 			// The stored user colour is kept in the hidden label's ForeColor. The OK handler
 			// writes it back from there.
@@ -2261,7 +2261,7 @@ namespace memoSuke
 					break;
 			}
 
-			opacityBoldCheck.Checked = ( opacitySetting[0] == "bold" ) ? true : false;
+			opacityBoldCheck.Checked = opacitySetting[0] == "bold";
 			opacitySizeCombo.Text = opacitySetting[1];
 			opacityUserColorLabel.ForeColor = Color.FromArgb(int.Parse(opacitySetting[3]), int.Parse(opacitySetting[4]) , int.Parse(opacitySetting[5]));
 			switch ( opacitySetting[2] )
