@@ -890,15 +890,14 @@ namespace memoSuke
 
         private void ShowFindForm(bool replaceMode)
         {
-            // ReplaceMode is 2 for replace and 1 for find. It is set before the form is shown or
-            // activated.
+            // ReplaceMode is set before the form is shown or activated.
             if (replaceMode)
             {
-                ReplaceMode = 2;
+                ReplaceMode = (int)Mode.Replace;
             }
             else
             {
-                ReplaceMode = 1;
+                ReplaceMode = (int)Mode.Find;
             }
 
             // FindFormFlag marks an open find form, so only one is created.

@@ -717,19 +717,19 @@ namespace memoSuke {
             // default, and a malformed string throws here.
             string[] fontSet = TempFontSetting.Split(',');
             switch ( int.Parse(fontSet[0]) ) {
-                case 0:  // 黒固定。
+                case (int)TempFontColor.Black:  // 黒固定。
                 tempBlackMenu.Checked = true;
                 tempBlackPop.Checked = true;
                 break;
-                case 1:  // 白固定。
+                case (int)TempFontColor.White:  // 白固定。
                 tempWhiteMenu.Checked = true;
                 tempWhitePop.Checked = true;
                 break;
-                case 2:  // 原文反転。
+                case (int)TempFontColor.Reverse:  // 原文反転。
                 tempReverseMenu.Checked = true;
                 tempReversePop.Checked = true;
                 break;
-                case 4:  // ユーザー指定。
+                case (int)TempFontColor.User:  // ユーザー指定。
                 tempUserMenu.Checked = true;
                 tempUserPop.Checked = true;
                 break;
