@@ -2428,7 +2428,7 @@ namespace memoSuke
 		/// </summary>
 		private void okButton_Click(object sender, System.EventArgs e)
 		{
-			string extensions = "";
+			string setting = "";
 
 			//閉じる
 			CloseFlag = true;
@@ -2467,7 +2467,7 @@ namespace memoSuke
 				{
 					// Each item gets a trailing '|', giving the same pair layout that Form2_Load
 					// splits.
-					extensions += extensionsList.Items[i] + "|";
+					setting += extensionsList.Items[i] + "|";
 				}
 
 				//拡張子チェック
@@ -2493,7 +2493,7 @@ namespace memoSuke
 
 				//保存の設定
 
-				Form1.mainForm.meSetting.Extensions = extensions;
+				Form1.mainForm.meSetting.Extensions = setting;
 
 				Form1.mainForm.meSetting.BackupBeforeSave = useBackupCheck.Checked;
 				Form1.mainForm.meSetting.AutoBackup = useAutoBackupCheck.Checked;
@@ -2527,105 +2527,105 @@ namespace memoSuke
 				Form1.mainForm.meSetting.OpacityBoot = opacityBootCheck.Checked;
 
 				//透明時設定
-				extensions = "regular," ;
+				setting = "regular," ;
 				if ( transBoldCheck.Checked == true )
 				{
-					extensions = "bold," ;
+					setting = "bold," ;
 				}
-				extensions += transSizeCombo.Text + ",";
+				setting += transSizeCombo.Text + ",";
 				if ( transBlackRadio.Checked == true )
 				{
-					extensions += "黒";
+					setting += "黒";
 				}
 				else if ( transWhiteRadio.Checked == true )
 				{
-					extensions += "白";
+					setting += "白";
 				}
 				else if ( transReverseRadio.Checked == true )
 				{
-					extensions += "反転";
+					setting += "反転";
 				}
 				else if ( transNoChangeRadio.Checked == true )
 				{
-					extensions += "同じ";
+					setting += "同じ";
 				}
 				else 
 				{
-					extensions += "ユーザ";
+					setting += "ユーザ";
 				}
 				// This writes fields 3-5, the user colour, even when another colour choice is
 				// selected, so the saved user colour survives.
-				extensions += "," + transUserColorLabel.ForeColor.R + "," + transUserColorLabel.ForeColor.G + "," + transUserColorLabel.ForeColor.B + ",";
+				setting += "," + transUserColorLabel.ForeColor.R + "," + transUserColorLabel.ForeColor.G + "," + transUserColorLabel.ForeColor.B + ",";
 				if ( transDefaultRadio.Checked == true )
 				{
-					extensions += "透明時優先";
+					setting += "透明時優先";
 				}
 				else if ( opacityDefaultRadio.Checked == true )
 				{
-					extensions += "不透明時優先";
+					setting += "不透明時優先";
 				}
 				else if ( sakiRadio.Checked == true )
 				{
-					extensions += "先優先";
+					setting += "先優先";
 				}
 				else 
 				{
-					extensions += "後優先";
+					setting += "後優先";
 				}
-				Form1.mainForm.meSetting.TransFontSetting = extensions;
+				Form1.mainForm.meSetting.TransFontSetting = setting;
 
 				//半透明時設定
-				extensions = "regular," ;
+				setting = "regular," ;
 				if ( opacityBoldCheck.Checked == true )
 				{
-					extensions = "bold," ;
+					setting = "bold," ;
 				}
-				extensions += opacitySizeCombo.Text + ",";
+				setting += opacitySizeCombo.Text + ",";
 				if ( opacityBlackRadio.Checked == true )
 				{
-					extensions += "黒";
+					setting += "黒";
 				}
 				else if ( opacityWhiteRadio.Checked == true )
 				{
-					extensions += "白";
+					setting += "白";
 				}
 				else if ( opacityReverseRadio.Checked == true )
 				{
-					extensions += "反転";
+					setting += "反転";
 				}
 				else if ( opacityNoChangeRadio.Checked == true )
 				{
-					extensions += "同じ";
+					setting += "同じ";
 				}
 				else 
 				{
-					extensions += "ユーザ";
+					setting += "ユーザ";
 				}
 				// The semi-transparent string ends after B, with no priority field.
-				extensions += "," + opacityUserColorLabel.ForeColor.R + "," + opacityUserColorLabel.ForeColor.G + "," + opacityUserColorLabel.ForeColor.B;
-				Form1.mainForm.meSetting.OpacityFontSetting = extensions;
+				setting += "," + opacityUserColorLabel.ForeColor.R + "," + opacityUserColorLabel.ForeColor.G + "," + opacityUserColorLabel.ForeColor.B;
+				Form1.mainForm.meSetting.OpacityFontSetting = setting;
 
 				//キャレット太さ
 				if	( fullCaretRadio.Checked == true )
 				{
-					extensions = "FontHeight";
+					setting = "FontHeight";
 				}
 				else if ( halfCaretRadio.Checked == true )
 				{
-					extensions = "FontHeight/2";
+					setting = "FontHeight/2";
 				}
 				else 
 				{
-					extensions = caretWidthNum.Value.ToString();
+					setting = caretWidthNum.Value.ToString();
 				}
-				Form1.mainForm.meSetting.CaretWidth = extensions;
+				Form1.mainForm.meSetting.CaretWidth = setting;
 				
 				//おまけ
 				Form1.mainForm.meSetting.OmakeUse = omakeCheck.Checked;
 				Form1.mainForm.meSetting.OmakeFile = omakeCombo.Text;
 				// The colour is stored as "R,G,B". Form2_Load splits it back into three ints.
-				extensions = omakePicture.BackColor.R + "," + omakePicture.BackColor.G + "," + omakePicture.BackColor.B;
-				Form1.mainForm.meSetting.OmakeColor = extensions;
+				setting = omakePicture.BackColor.R + "," + omakePicture.BackColor.G + "," + omakePicture.BackColor.B;
+				Form1.mainForm.meSetting.OmakeColor = setting;
 				this.DialogResult = DialogResult.OK;
 			}
 		}
