@@ -3243,7 +3243,7 @@ namespace memoSuke
 		/// </summary>
 		private void downButton_Click(object sender, System.EventArgs e)
 		{
-			//选択中のリスト番号
+			//選択中のリスト番号
 			int mid = extensionsList.SelectedIndex;
 
 			//選択中の値
