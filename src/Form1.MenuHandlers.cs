@@ -467,15 +467,15 @@ namespace memoSuke
         {
             // The modified flags are saved and restored so that toggling word wrap does not change
             // whether the document counts as edited.
-            bool sModified = mainText.Modified;
-            bool bModified = bufferText.Modified;
+            bool mainModified = mainText.Modified;
+            bool bufferModified = bufferText.Modified;
 
             wordWrapMenu.Checked = !wordWrapMenu.Checked;
             mainText.WordWrap = wordWrapMenu.Checked;
             meSetting.WordWrapFlag = wordWrapMenu.Checked;
 
-            mainText.Modified = sModified;
-            bufferText.Modified = bModified;
+            mainText.Modified = mainModified;
+            bufferText.Modified = bufferModified;
         }
 
         private void copyMenu_Click(object sender, System.EventArgs e)

@@ -315,14 +315,14 @@ namespace memoSuke {
                     saveFileDialog.FileName = tempName;
                     DialogInitialDirectory = Path.GetDirectoryName( tempName );
                 }
-                System.IO.StreamWriter fs = null;
+                System.IO.StreamWriter sw = null;
                 // Bare CR and bare LF are both turned into CRLF, so "a\nb\rc" is written as
                 // "a\r\nb\r\nc"; existing CRLF pairs are left alone by the lookahead and
                 // lookbehind, so they are never doubled.
                 string tempText = Regex.Replace( mainText.Text, "(\r(?!\n))|((?<!\r)\n)", "\r\n" );
                 try {
-                    fs = new System.IO.StreamWriter( saveFileDialog.FileName, false, TextEncoding );
-					fs.Write( tempText );
+                    sw = new System.IO.StreamWriter( saveFileDialog.FileName, false, TextEncoding );
+					sw.Write( tempText );
                     this.mainText.Modified = false;
                     this.bufferText.Modified = false;
                     this.pathPanel.Text = saveFileDialog.FileName;
@@ -337,7 +337,7 @@ namespace memoSuke {
                     return false;
                 }
                 finally {
-                    if ( fs != null ) { fs.Close(); }
+                    if ( sw != null ) { sw.Close(); }
                 }
             }
             return false;
@@ -349,13 +349,13 @@ namespace memoSuke {
                 return SaveAsText();
             }
             if ( backupMenu.Checked ) { CopyFile(); }
-            System.IO.StreamWriter fs = null;
+            System.IO.StreamWriter sw = null;
             // The same line-ending normalization as in SaveAsText, so overwriting and saving under
             // a new name write identical bytes for the same text.
             string tempText = Regex.Replace( mainText.Text, "(\r(?!\n))|((?<!\r)\n)", "\r\n" );
 			try {
-                fs = new System.IO.StreamWriter( path, false, TextEncoding );
-                fs.Write( tempText );
+                sw = new System.IO.StreamWriter( path, false, TextEncoding );
+                sw.Write( tempText );
                 this.mainText.Modified = false;
                 this.bufferText.Modified = false;
                 ForBackupEncode = TextEncode;
@@ -368,7 +368,7 @@ namespace memoSuke {
                 return SaveAsText();
             }
             finally {
-                if ( fs != null ) { fs.Close(); }
+                if ( sw != null ) { sw.Close(); }
             }
         }
         #endregion
@@ -529,13 +529,13 @@ namespace memoSuke {
         #endregion
         #region HTMLテンプレート
         private void MakeTemplate( string folderPath ) {
-            string tempFilePath = folderPath + @"\HTMLテンプレート1.txt";
-            string temp = "<html>\r\n<head>\r\n"
+            string templateFilePath = folderPath + @"\HTMLテンプレート1.txt";
+            string template = "<html>\r\n<head>\r\n"
             + "<meta http-equiv=\"Content-Type\" content=\"text/html; charset=Shift_JIS\">\r\n"
             + "<title>ここにタイトル</title>\r\n</head>\r\n<body>\r\n\r\n</body>\r\n</html>";
-            StreamWriter sw = new StreamWriter( tempFilePath, false, System.Text.Encoding.Default );
+            StreamWriter sw = new StreamWriter( templateFilePath, false, System.Text.Encoding.Default );
             try {
-                sw.Write( temp );
+                sw.Write( template );
             }
             catch { }
             finally {
@@ -635,10 +635,10 @@ namespace memoSuke {
             DataFolderPath = Application.StartupPath;
             if ( !DataFolderPath.EndsWith( "\\" ) ) { DataFolderPath += "\\"; }
             DataFolderPath += @"memoSuke_Data\";
-            string tempFolderPath = DataFolderPath + @"template";
-            if ( !Directory.Exists( tempFolderPath ) ) {
-                Directory.CreateDirectory( tempFolderPath );
-                MakeTemplate( tempFolderPath );
+            string templateFolderPath = DataFolderPath + @"template";
+            if ( !Directory.Exists( templateFolderPath ) ) {
+                Directory.CreateDirectory( templateFolderPath );
+                MakeTemplate( templateFolderPath );
             }
             string backupFolderPath = DataFolderPath + @"backup";
             if ( !Directory.Exists( backupFolderPath ) ) {

@@ -2327,13 +2327,13 @@ namespace memoSuke
 			// as "clear".
 			omakeCombo.Items.Add("");
 			// Only these four extensions, compared in lower case, are listed.
-			foreach( string files in System.IO.Directory.GetFiles( skinFolder, "*.*" ) )
+			foreach( string file in System.IO.Directory.GetFiles( skinFolder, "*.*" ) )
 			{
-				Extension = Path.GetExtension(files);
+				Extension = Path.GetExtension(file);
 				Extension = Extension.ToLower();
 				if	( Extension == ".bmp" || Extension == ".jpg" || Extension == ".png" || Extension == ".jpeg" )
 				{
-					FileName = Path.GetFileName(files);
+					FileName = Path.GetFileName(file);
 					omakeCombo.Items.Add( FileName );
 				}
 			}
@@ -3224,18 +3224,18 @@ namespace memoSuke
 		private void upButton_Click(object sender, System.EventArgs e)
 		{
 			//選択中のリスト番号
-			int mid = extensionsList.SelectedIndex;
+			int index = extensionsList.SelectedIndex;
 
 			//選択中の値
 			string str = extensionsList.SelectedItem.ToString();
 
 			// Two neighbouring items are swapped, and then the selection follows the moved item.
-			// The up button is disabled at index 0, so mid - 1 is at least 0.
-			extensionsList.Items[mid] = extensionsList.Items[mid - 1];
+			// The up button is disabled at index 0, so index - 1 is at least 0.
+			extensionsList.Items[index] = extensionsList.Items[index - 1];
 
-			extensionsList.Items[mid - 1] = str;
+			extensionsList.Items[index - 1] = str;
 
-			extensionsList.SelectedIndex = mid - 1;
+			extensionsList.SelectedIndex = index - 1;
 		}
 
 		/// <summary>
@@ -3244,17 +3244,17 @@ namespace memoSuke
 		private void downButton_Click(object sender, System.EventArgs e)
 		{
 			//選択中のリスト番号
-			int mid = extensionsList.SelectedIndex;
+			int index = extensionsList.SelectedIndex;
 
 			//選択中の値
 			string str = extensionsList.SelectedItem.ToString();
 
-			// The down button is disabled on the last item, so mid + 1 stays within the list.
-			extensionsList.Items[mid] = extensionsList.Items[mid + 1];
+			// The down button is disabled on the last item, so index + 1 stays within the list.
+			extensionsList.Items[index] = extensionsList.Items[index + 1];
 
-			extensionsList.Items[mid + 1] = str;
+			extensionsList.Items[index + 1] = str;
 
-			extensionsList.SelectedIndex = mid + 1;
+			extensionsList.SelectedIndex = index + 1;
 		}
 
 		/// <summary>
@@ -3287,11 +3287,11 @@ namespace memoSuke
 		private void deleteButton_Click(object sender, System.EventArgs e)
 		{
 			//選択中のリスト番号
-			int mid = extensionsList.SelectedIndex;
+			int index = extensionsList.SelectedIndex;
 
 			// Clearing the input boxes after a removal keeps the deleted entry's text from
 			// lingering there.
-			if (mid != -1)
+			if (index != -1)
 			{
 				DialogResult result =	MessageBox.Show("選択されているファイルの種類を、リストから削除します。" + "\r\n" +
 					"よろしいですか？",
@@ -3301,7 +3301,7 @@ namespace memoSuke
 
 				if (result == DialogResult.Yes)
 				{
-					extensionsList.Items.RemoveAt(mid);
+					extensionsList.Items.RemoveAt(index);
 
 					shuruiText.Text = "";
 					extensionText.Text = "";
