@@ -22,9 +22,6 @@ namespace memoSuke
 		/// unsigned values, so callers pass plain numbers rather than pointers.
 		/// </summary>
 		[DllImport("user32.dll", EntryPoint="SendMessageA")] private static extern uint SendMessage(IntPtr hWnd,uint wMsg,uint wParam,uint lParam); 
-		/// <summary>
-		/// Public, so other forms can call it directly as Form1.CreateCaret.
-		/// </summary>
 		[DllImport("user32.dll", EntryPoint="CreateCaret")] public static extern int CreateCaret(IntPtr hwnd,IntPtr hbm,int cx,int cy); 
 		[DllImport("user32.dll", EntryPoint="ShowCaret")] public static extern int ShowCaret(IntPtr hwnd); 
 		/// <summary>
@@ -423,7 +420,8 @@ namespace memoSuke
 		MenuItem[] stockPopups;
 
 		/// <summary>
-		/// Public, so the find and replace form can read and set which tab and mode are used.
+		/// Public, so the settings form can read which tab to open, and the find and replace form
+		/// which mode to start in.
 		/// </summary>
 		public int SelectTab;
 		public int ReplaceMode;
