@@ -268,7 +268,7 @@ namespace memoSuke {
             saveFileDialog.Filter = ext + "|" + ext + "|" + meSetting.Extensions + "すべてのファイル(*.*)|*.*";
         }
         private int GetFilterIndex() {
-            int result = 1;  // Fltterにextとextの組がない場合に、「ext|ext」がDefaultになってしまうのを回避。
+            int result = 1;  // Filterにextとextの組がない場合に、「ext|ext」がDefaultになってしまうのを回避。
             string[] fileTypes = meSetting.Extensions.Split( new char[] {'|'} );
             // Counts pairs from 1 to match SaveFileDialog.FilterIndex, which is one-based; when no
             // pair matches, 1 is returned.
